@@ -88,7 +88,7 @@ public static class GamePlayer
 
     public static void Show(string name)
     {
-        var go = Engine.Objects.FirstOrDefault(o => o.name == name);
+        var go = GameObject.Find(name) ?? Engine.Objects.FirstOrDefault(o => o.name == name);
         if (go == null)
         {
             Engine.Print("no object " + name);
