@@ -105,9 +105,9 @@ public class Drag4 : MonoBehaviour
                                     // Each frame with movement adds 0.05 alpha, so a bubble goes
                                     // from 0 to full after 20 such frames.
                                     B[j].GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, B[j].GetComponent<SpriteRenderer>().color.a + 0.05f);
-									// The stage ends only once a bubble is fully opaque and Count7
-									// equals the number of tagged bubbles.
-									if (B[j].GetComponent<SpriteRenderer>().color.a >= 1 && GameManager.Instance.Count7 == B.Length)
+									// Count7 counts the bubbles made fully opaque. The stage ends
+									// when it equals the number of tagged bubbles.
+									if (B[j].GetComponent<SpriteRenderer>().color.a >= 1 && ++GameManager.Instance.Count7 == B.Length)
 									{
 										Debug.Log("abc");
 										// Removing this component stops the soap icon from
