@@ -874,6 +874,7 @@ public class Drag3 : MonoBehaviour
 
                             Destroy(this.gameObject.GetComponent<Drag3>());
                             Debug.Log("working well");
+                            GameManager.Instance.Count3++;
                             GameObject.Find("Handfront").GetComponent<Frondhand_Treatment>().StartCoroutine("BONES");
 
                         }

@@ -645,8 +645,8 @@ public class Frondhand_Treatment : MonoBehaviour {
 			yield return new WaitForSeconds(0.5f);
 			iTween.MoveTo(GameObject.Find("tray2"), iTween.Hash("x",-1.7f,"y",-1.2f,"time",1f,"islocal",true,"easetype",iTween.EaseType.linear));
 			yield return new WaitForSeconds (1f);
-			// Count3 is never raised in this class, so this test depends on code elsewhere. Once
-			// it reaches 7 the hint hand is hidden and w11 ends the X-ray stage.
+			// Count3 is raised by Drag3 each time a fixing bone is placed. Once it reaches 7 the
+			// hint hand is hidden and w11 ends the X-ray stage.
 			if (GameManager.Instance.Count3 < 7) {
 				Debug.Log("in if");
 				showInd2 ();
