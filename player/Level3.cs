@@ -29,6 +29,7 @@ public static class Level3
         front.CUT = Hidden("cut", 0.5f, -0.5f);
         front.Bg = Place("bg");
         FirstStage(front, root);
+        SecondStage(front, root);
         Button(Place("back", -4f, 4f), root, "PRE");
         var next = Place("nextbutton", 4f, -1f);
         HideSprite(next);
@@ -76,7 +77,7 @@ public static class Level3
         Hidden("creamdrop2", 1f, -1.9f);
         Hidden("creamdrop3", 1.6f, 0.45f);
         Place("firsttray", 10f, -3.4f);
-        Place("cut2", 0.5f, -0.5f).transform.localScale = Vector3.zero;
+        Shrunk("cut2", 0.5f, -0.5f);
 
         Button(Place("xraybutton", 4f, 3f), root, "XRay_use", 0, false);
         var machine = Place("xraymachine", 0f, 10f);
@@ -110,6 +111,72 @@ public static class Level3
         front.BONE23 = cracks[5];
 
         Particles("icepar", "pickerpar", "creampar", "cottonpar", "cutterpar", "opennerpar", "xraybtnpar");
+    }
+
+    /// <summary>Level 4: the cream for the cracks, the straightener, plates, nuts and screwdriver, stitches, spray and bandage.</summary>
+    static void SecondStage(Frondhand_Treatment front, GameObject root)
+    {
+        Shrunk("surgerybg", 0f, 0f, front.Bg);
+        // Only the first drop on the cream has a Drag3 from the scene; w22 adds the second.
+        Place("sndscenecream", -10f, -3.14f).AddComponent<Drag3>();
+        Shrunk("creamdrop11", -2.2f, 2.3f);
+        Shrunk("creamdrop22", -0.5f, 2f);
+        Shrunk("absorbcreamdrop1", -2.2f, 2.3f);
+        Shrunk("absorbcreamdrop2", -0.5f, 2f);
+        Place("crack1", -2.2f, 2.3f);
+        Place("crack2", -0.5f, 2f);
+
+        var straightener = Place("straightnerobject", -10f, -4.4f);
+        Place("straightnerjaw1", -0.1f, 0.5f, straightener);
+        Place("straightnerjaw2", 0.1f, 0.5f, straightener);
+        Button(straightener, root, "strbtn", 0, false);
+        for (int i = 1; i <= 2; i++)
+        {
+            var bone = Place("bonee" + i, -1.2f + 1.5f * (i - 1), 0.5f);
+            Place("bonee" + i + "piece1", 0f, 0.4f, bone);
+            Place("bonee" + i + "piece2", 0f, -0.4f, bone);
+        }
+
+        // The plate tray: the nuts have their Drag3 from the scene and take input once offered.
+        var plate = Place("scndsecenplate", -10f, -3.89f);
+        Place("fixingplate1", 0.5f, 0.5f, plate);
+        Place("fixingplate2", 1.1f, 0.5f, plate);
+        for (int i = 1; i <= 4; i++)
+        {
+            var nut = Place("nut" + i, 1.4f + 0.4f * (i - 1), 0.5f, plate);
+            NoCollider(nut);
+            nut.AddComponent<Drag3>();
+        }
+        NoCollider(Place("screwtool", 3f, 0.54f, plate));
+        front.HAND4 = Hidden("hand4", 0f, 0f);
+        Place("cut3", 0f, 1f);
+
+        var stitcher = Place("stichestool", -10f, -3.1f);
+        var marker = stitcher.AddComponent<Marker_Script_f>();
+        marker.enabled = false;
+        marker.Current_Packet = Inactive("stichespacket", 0f, 0f);
+        marker.Next_Packet = Inactive("stichesnextpacket", 0f, 0f);
+        marker.pos = new Vector3(-2.2f, -3.1f, 0);
+        front.STICHES = Hidden("stiches", 0f, 1f);
+        Place("spray", 10f, -4.2f);
+        Alpha(Place("palmanticeptic", 0f, 0.5f), 0f);
+        Hidden("lastscenestiches", 0f, 1f);
+        front.fadeImg = Place("fadeImg");
+        front.fadeImg.AddComponent<UnityEngine.UI.Image>().enabled = false;
+        front.fadeImg.SetActive(false);
+        Button(Place("bandageicon", 4f, -3f), root, "DOING_BANDAGE", 0, false);
+        for (int i = 1; i <= 4; i++) HideSprite(Shrunk("bandage" + i, 0f, 1.5f - 0.5f * i));
+
+        Particles("sndscnecreampar", "straightnerpar", "plate1par", "plate2par", "nutpar1", "nutpar2", "nutpar3", "nutpar4",
+            "screwtoolpar", "stichestoolpar", "bandagepar");
+    }
+
+    /// <summary>A placeholder at scale 0, for the code to scale up.</summary>
+    static GameObject Shrunk(string name, float x, float y, GameObject parent = null)
+    {
+        var go = Place(name, x, y, parent);
+        go.transform.localScale = Vector3.zero;
+        return go;
     }
 
     /// <summary>A tool on the scroll with its held-state child 0 (inactive).</summary>
