@@ -57,8 +57,8 @@ public static class BuildList
         return button;
     }
 
-    /// <summary>The named sound objects that MainPage's static helpers find.</summary>
-    public static void Sounds(params string[] names)
+    /// <summary>A plain placeholder for each name: the sound objects MainPage's helpers find, the particles the levels play.</summary>
+    public static void Placeholders(params string[] names)
     {
         foreach (var name in names) Place(name);
     }

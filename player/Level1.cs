@@ -51,7 +51,7 @@ public static class Level1
         Place("beforenextpar", 4f, -4f);
         Place("nextpar", 4f, -4f);
         Place("prepar", -4f, 4f);
-        Sounds("Sndclick", "AppSnd");
+        Placeholders("Sndclick", "AppSnd");
     }
 
     /// <summary>An inactive patient whose head (shaken by the shock) holds the lips.</summary>

@@ -65,7 +65,7 @@ public static class Level2
         Button(Place("back", -4f, 4f), root, "PRE");
         foreach (var par in new[] { "taskcompletepar", "beforenextpar", "nextpar", "prepar", "injecpar", "pickerpar", "bandagepar", "creampar", "lazerpar", "tissuepar" }) Place(par);
         Place("ouchithurt");
-        Sounds("Sndclick", "AppSnd");
+        Placeholders("Sndclick", "AppSnd");
     }
 
     /// <summary>A tool icon with its "held" look as child 0, inactive.</summary>

@@ -34,8 +34,8 @@ public static class Level3
         var next = Place("nextbutton", 4f, -1f);
         HideSprite(next);
         Button(next, root, "NEXT", 0, false);
-        Sounds("Sndclick", "AppSnd", "moveclick");
-        Particles("taskcompletepar", "beforenextpar", "nextpar", "prepar", "spraypar");
+        Placeholders("Sndclick", "AppSnd", "moveclick");
+        Placeholders("taskcompletepar", "beforenextpar", "nextpar", "prepar", "spraypar");
     }
 
     /// <summary>Level 3: the tools on the scroll, the splinters, the X-ray and its bones.</summary>
@@ -110,7 +110,7 @@ public static class Level3
         front.BONE22 = cracks[4];
         front.BONE23 = cracks[5];
 
-        Particles("icepar", "pickerpar", "creampar", "cottonpar", "cutterpar", "opennerpar", "xraybtnpar");
+        Placeholders("icepar", "pickerpar", "creampar", "cottonpar", "cutterpar", "opennerpar", "xraybtnpar");
     }
 
     /// <summary>Level 4: the cream for the cracks, the straightener, plates, nuts and screwdriver, stitches, spray and bandage.</summary>
@@ -167,7 +167,7 @@ public static class Level3
         Button(Place("bandageicon", 4f, -3f), root, "DOING_BANDAGE", 0, false);
         for (int i = 1; i <= 4; i++) HideSprite(Shrunk("bandage" + i, 0f, 1.5f - 0.5f * i));
 
-        Particles("sndscnecreampar", "straightnerpar", "plate1par", "plate2par", "nutpar1", "nutpar2", "nutpar3", "nutpar4",
+        Placeholders("sndscnecreampar", "straightnerpar", "plate1par", "plate2par", "nutpar1", "nutpar2", "nutpar3", "nutpar4",
             "screwtoolpar", "stichestoolpar", "bandagepar");
     }
 
@@ -186,11 +186,6 @@ public static class Level3
         if (!collider) NoCollider(tool);
         Inactive(name + "held", 0f, 0f, tool);
         return tool;
-    }
-
-    static void Particles(params string[] names)
-    {
-        foreach (var name in names) Place(name);
     }
 
     static GameObject Hidden(string name, float x, float y, GameObject parent = null)

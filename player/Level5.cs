@@ -63,7 +63,7 @@ public static class Level5
         Place("beforenextpar", 4f, -4f);
         Place("nextpar", 4f, -4f);
         Place("prepar", -4f, 4f);
-        Sounds("Sndclick", "AppSnd", "moveclick");
+        Placeholders("Sndclick", "AppSnd", "moveclick");
     }
 
     /// <summary>A tool with its collider off; its child 0, the tool as held, shows only while it is in use.</summary>

@@ -38,7 +38,7 @@ public static class Menus
         Button(Place("shop", 3.5f, -4f), page, "mainBtns", 6);
         Place("playPar", 0f, -4f);
         Place("soundPar", 3.5f, 4f);
-        Sounds("Sndclick", "AppSnd", "effclick", "moveclick");
+        Placeholders("Sndclick", "AppSnd", "effclick", "moveclick");
 
         // The balloon template is a prefab: kept out of the scene, its clones rise on their own.
         var balloon = Place("balloon", 0f, -7f);
@@ -65,7 +65,7 @@ public static class Menus
         Place("Gud2", 2.5f, -1f);
         Button(Place("back", -4f, 4f), root, "PRE");
         Place("prepar", -4f, 4f);
-        Sounds("Sndclick");
+        Placeholders("Sndclick");
     }
 
     public static void SceneSelection()
@@ -88,7 +88,7 @@ public static class Menus
         Place("ch", 0f, 3f);
         Button(Place("back", -4f, 4f), root, "PRE");
         Place("prepar", -4f, 4f);
-        Sounds("Sndclick");
+        Placeholders("Sndclick");
     }
 
     public static void Loading()
