@@ -24,9 +24,7 @@ public class Level1Tests
         int mark = Play.Lines.Count;
         PlayLevel();
         Assert.Equal(Steps, Play.Since(mark).FindAll(l => l.Contains("working well")));
-        Assert.Equal(2, Play.Pref("unlock"));
-        Assert.Equal("Scene_Selection", Engine.SceneName);
-        Assert.False(Play.Find("lock2").activeSelf);
+        Play.AssertUnlocked(2);
     }
 
     [Fact]

@@ -50,9 +50,7 @@ public class Level2Tests
         Assert.Contains("tissuesssssss", Play.Since(mark));
         Assert.True(Play.Find("dirtmask").GetComponent<SpriteRenderer>().color.a <= 0);
         Play.Do("tap nextbutton", "wait 0.1");
-        Assert.Equal(3, Play.Pref("unlock"));
-        Assert.Equal("Scene_Selection", Engine.SceneName);
-        Assert.DoesNotContain(Play.Lines, l => l.StartsWith("error"));
+        Play.AssertUnlocked(3);
     }
 
     [Fact]

@@ -43,10 +43,7 @@ public class Level3Tests
             .Concat(Enumerable.Repeat("working well", 12))
             .Concat(new[] { "in else", "4th ICON working well", "done", "4th ICON working well" });
         Assert.Equal(expected, Play.Lines.Where(l => l.EndsWith("working well") || l == "in else" || l == "done"));
-        Assert.DoesNotContain(Play.Lines, l => l.StartsWith("error"));
-        Assert.Equal(4, Play.Pref("unlock"));
-        Assert.Equal("Scene_Selection", Engine.SceneName);
-        Assert.False(Play.Find("lock4").activeSelf);
+        Play.AssertUnlocked(4);
     }
 
     [Fact]

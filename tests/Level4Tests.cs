@@ -46,10 +46,7 @@ public class Level4Tests
             "finally", "stiching", "done", "spray", "3st ICON working well" };
         var marks = new[] { "drag again start", "screw1", "2nd nut", "for NUT 3", "3rd nut", "4th screw", "finally", "stiching", "done", "spray" };
         Assert.Equal(expected, Play.Lines.Where(l => l.EndsWith("working well") || marks.Contains(l)));
-        Assert.DoesNotContain(Play.Lines, l => l.StartsWith("error"));
-        Assert.Equal(5, Play.Pref("unlock"));
-        Assert.Equal("Scene_Selection", Engine.SceneName);
-        Assert.False(Play.Find("lock5").activeSelf);
+        Play.AssertUnlocked(5);
     }
 
     [Fact]

@@ -33,6 +33,15 @@ public static class Play
         Assert.Equal(level < 3 ? "Scene_" + level : level == 5 ? "Scene_5" : "Scene_3", Engine.SceneName);
     }
 
+    /// <summary>A level finished with NEXT: no error lines, "unlock" raised to the value, the level select with that level open.</summary>
+    public static void AssertUnlocked(int unlock)
+    {
+        Assert.DoesNotContain(Engine.Lines, l => l.StartsWith("error"));
+        Assert.Equal(unlock, Pref("unlock"));
+        Assert.Equal("Scene_Selection", Engine.SceneName);
+        Assert.False(Find("lock" + unlock).activeSelf);
+    }
+
     public static GameObject Find(string name) { return Engine.Objects.First(o => o.name == name); }
     public static List<string> Lines { get { return Engine.Lines; } }
     public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
