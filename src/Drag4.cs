@@ -83,7 +83,10 @@ public class Drag4 : MonoBehaviour
 
 		if (gameObject.transform.name == "soapicon")
 		{
-			gameObject.GetComponent<AudioSource>().Play();
+			if (!gameObject.GetComponent<AudioSource>().isPlaying)
+			{
+				gameObject.GetComponent<AudioSource>().Play();
+			}
 			// This is the drop zone over the hand, in local coordinates. Bubbles grow only while
 			// the icon is inside x (-0.5, 4.8) and y (1.3, 8.8).
 			if (gameObject.transform.localPosition.x > -0.5f)

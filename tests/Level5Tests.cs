@@ -65,4 +65,15 @@ public class Level5Tests
         Assert.Equal(20, Play.Since(mark).Count(l => l == "1st ICON working well"));
         Assert.All(BubbleAlphas(), a => Assert.InRange(a, 1f, 1.01f));
     }
+
+    [Fact]
+    public void SoapSoundPlaysOnWhileTheSoapIsHeld()
+    {
+        StartAndKill(1, 1, 2, 3, 4, 5);
+        var soap = Play.Find("soapicon");
+        Engine.Press(soap, false);
+        for (int i = 0; i < 13; i++) Engine.Hold(new Vector3(1, 2, 0));
+        Assert.InRange(soap.GetComponent<AudioSource>().time, 0.19f, 0.21f);
+        Engine.Release();
+    }
 }

@@ -29,8 +29,11 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
+        float startedAt;
         public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; }
+        /// <summary>Seconds played since the last Play, which starts the clip again at 0 even while it plays.</summary>
+        public float time { get { return isPlaying ? Time.time - startedAt : 0; } }
+        public void Play() { isPlaying = true; startedAt = Time.time; }
         public void Stop() { isPlaying = false; }
     }
 
