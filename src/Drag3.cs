@@ -634,7 +634,7 @@ public class Drag3 : MonoBehaviour
                                 iTween.Stop(GameObject.Find("Handfront").GetComponent<Frondhand_Treatment>().HAND);
 
 
-                                Destroy(this.gameObject.GetComponent<Drag2>());
+                                Destroy(this.gameObject.GetComponent<Drag3>());
                                 GameObject.Find("Handfront").GetComponent<Frondhand_Treatment>().Picking2();
                                 this.gameObject.transform.localPosition = new Vector2(-2.06f, 2.1f);
                                 Debug.Log("2nd working well");
@@ -663,7 +663,7 @@ public class Drag3 : MonoBehaviour
                                 GameObject.Find("Handfront").GetComponent<Frondhand_Treatment>().HAND.GetComponent<SpriteRenderer>().enabled = false;
 
                                 iTween.Stop(GameObject.Find("Handfront").GetComponent<Frondhand_Treatment>().HAND);
-                                Destroy(this.gameObject.GetComponent<Drag2>());
+                                Destroy(this.gameObject.GetComponent<Drag3>());
                                 GameObject.Find("Handfront").GetComponent<Frondhand_Treatment>().Picking3();
                                 this.gameObject.transform.localPosition = new Vector2(-1.42f, 4.5f);
                                 Debug.Log("3rd working well");
