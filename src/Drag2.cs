@@ -63,6 +63,7 @@ public class Drag2 : MonoBehaviour
 			base.gameObject.transform.GetChild(0).gameObject.SetActive(true);
 			GetComponent<SpriteRenderer>().enabled = false;
 			iTween.Pause(base.gameObject);
+			iTween.ScaleTo(base.gameObject, iTween.Hash("Scale", new Vector3(1f, 1f, 1f), "time", 0.1f));
 		}
 		if (base.gameObject.transform.name == "pickericon")
 		{
@@ -300,7 +301,10 @@ public class Drag2 : MonoBehaviour
 			// true and fading continues every frame inside the zone.
 			if (base.gameObject.transform.hasChanged)
 			{
-				GetComponent<AudioSource>().Play();
+				if (!GetComponent<AudioSource>().isPlaying)
+				{
+					GetComponent<AudioSource>().Play();
+				}
 				// The colour is rebuilt as white with the new alpha, discarding any tint the wound
 				// sprite had.
 				GameObject.Find("wound").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, GameObject.Find("wound").GetComponent<SpriteRenderer>().color.a - 0.005f);
@@ -318,13 +322,16 @@ public class Drag2 : MonoBehaviour
 			}
 		}
 		// The tissue icon keeps its Drag2 component. The fg flag on GameManager makes sure
-		// Tissuing() runs only once, while the sound restarts on every drag frame inside the zone.
+		// Tissuing() runs only once, and the sound is started only when it is not already playing.
 		if (base.gameObject.transform.name == "tissueicon" && base.gameObject.transform.position.x > -3.42f && base.gameObject.transform.position.x < -1.68f && base.gameObject.transform.position.y > -4.5f && base.gameObject.transform.position.y < 4.38f)
 		{
 			GameObject.Find("BackHanddscene").GetComponent<Backhand_Treatment>().INDICATOR.SetActive(false);
-			// AudioSource.Play restarts the clip each frame it is called, so the sound is heard as
-			// a loop of its first instant while the tissue is in the zone; OnMouseUp stops it.
-			GetComponent<AudioSource>().Play();
+			// AudioSource.Play would restart the clip, so it is called only when the clip is not
+			// playing; OnMouseUp stops it.
+			if (!GetComponent<AudioSource>().isPlaying)
+			{
+				GetComponent<AudioSource>().Play();
+			}
 			if (GameManager.Instance.fg)
 			{
 				GameObject.Find("BackHanddscene").GetComponent<Backhand_Treatment>().Tissuing();

@@ -480,7 +480,10 @@ public class Drag3 : MonoBehaviour
                                 if (this.gameObject.transform.hasChanged == true)
                                 {
                                     Debug.Log("in ice rect");
-                                    GetComponent<AudioSource>().Play();
+                                    if (!GetComponent<AudioSource>().isPlaying)
+                                    {
+                                        GetComponent<AudioSource>().Play();
+                                    }
                                     if (this.transform.hasChanged)
                                     {
                                         GameObject.Find("lips").GetComponent<LipsScript>().painlip();
@@ -538,7 +541,10 @@ public class Drag3 : MonoBehaviour
                             {
                                 if (this.gameObject.transform.hasChanged == true)
                                 {
-                                    GetComponent<AudioSource>().Play();
+                                    if (!GetComponent<AudioSource>().isPlaying)
+                                    {
+                                        GetComponent<AudioSource>().Play();
+                                    }
                                     if (this.transform.hasChanged)
                                     {
                                         GameObject.Find("lips").GetComponent<LipsScript>().painlip();

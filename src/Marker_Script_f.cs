@@ -460,7 +460,7 @@ public class Marker_Script_f : MonoBehaviour
                 GameObject.Find("hand4").transform.position = new Vector2(gameObject.transform.position.x, -0.35f);
                 iTween.MoveTo(GameObject.Find("hand4"), iTween.Hash("x", -1.77f, "time", 1f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop));
             }
-            if (gameObject.transform.name == "bandage")
+            if (gameObject.transform.name == "bandage1")
             {
                 GameObject.Find("hand4").GetComponent<SpriteRenderer>().enabled = true;
                 GameObject.Find("hand4").transform.position = new Vector2(gameObject.transform.position.x, -0.35f);
