@@ -76,12 +76,12 @@ public class Backhand_Treatment : MonoBehaviour
         GameManager.Instance.fg = true;
         // "CH" holds the chosen character. 1 shows CHARACTER1 and 2 shows CHARACTER2; any other
         // value, including 0 when the key is unset, leaves both hidden.
-        int i = PlayerPrefs.GetInt("CH");
-        if (i == 1)
+        int character = PlayerPrefs.GetInt("CH");
+        if (character == 1)
         {
 CHARACTER1.SetActive(true);
         }
-        else if (i == 2)
+        else if (character == 2)
         {
 CHARACTER2.SetActive(true);
         }

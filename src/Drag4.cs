@@ -102,15 +102,15 @@ public class Drag4 : MonoBehaviour
 							GameObject.Find("HandCleaning").GetComponent<Cleaning>().HAND.GetComponent<SpriteRenderer>().enabled = false;
 							if (gameObject.transform.hasChanged == true)
 							{
-								GameObject[] B = GameObject.FindGameObjectsWithTag("bubbles");
-								for (int j = 0; j < B.Length; j++)
+								GameObject[] bubbles = GameObject.FindGameObjectsWithTag("bubbles");
+								for (int j = 0; j < bubbles.Length; j++)
 								{
                                     // Each frame with movement adds 0.05 alpha, so a bubble goes
                                     // from 0 to full after 20 such frames.
-                                    B[j].GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, B[j].GetComponent<SpriteRenderer>().color.a + 0.05f);
+                                    bubbles[j].GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, bubbles[j].GetComponent<SpriteRenderer>().color.a + 0.05f);
 									// Count7 counts the bubbles made fully opaque. The stage ends
 									// when it equals the number of tagged bubbles.
-									if (B[j].GetComponent<SpriteRenderer>().color.a >= 1 && ++GameManager.Instance.Count7 == B.Length)
+									if (bubbles[j].GetComponent<SpriteRenderer>().color.a >= 1 && ++GameManager.Instance.Count7 == bubbles.Length)
 									{
 										Debug.Log("abc");
 										// Removing this component stops the soap icon from

@@ -61,10 +61,10 @@ public class Surgery : MonoBehaviour {
 		GameManager.Instance.Count = 1;
 		// "CH" picks the patient: 1 shows CHARACTER1, 2 shows CHARACTER2, and any other value,
 		// including the default 0 when the key is unset, shows neither.
-		int a = PlayerPrefs.GetInt ("CH");
-		if (a == 1) {
+		int character = PlayerPrefs.GetInt ("CH");
+		if (character == 1) {
 			CHARACTER1.SetActive(true);
-		} else if (a == 2) {
+		} else if (character == 2) {
 			CHARACTER2.SetActive(true);
 		}
 	}
