@@ -35,7 +35,7 @@ public class Drag2 : MonoBehaviour
 		GameManager.Instance.is_old_position = base.gameObject.transform.position;
 		// Pauses the idle ping-pong pulse started in OnMouseUp so it does not fight the drag;
 		// OnMouseUp resumes it.
-		if ((bool)base.gameObject.GetComponent<iTween>())
+		if (base.gameObject.GetComponent<iTween>())
 		{
 			iTween.Pause(base.gameObject);
 		}
@@ -171,9 +171,9 @@ public class Drag2 : MonoBehaviour
 	{
 		// Recomputed every frame with the same depth and offset as OnMouseDown, so the icon
 		// follows the pointer without jumping.
-		Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		Vector3 position2 = Camera.main.ScreenToWorldPoint(position) + offset;
-		base.gameObject.transform.position = position2;
+		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
+		base.gameObject.transform.position = curPosition;
 		if (base.gameObject.transform.name == "injectionicon")
 		{
 			if (GameManager.Instance.Count == 1)
@@ -397,7 +397,7 @@ public class Drag2 : MonoBehaviour
 			GetComponent<SpriteRenderer>().enabled = true;
 		}
 		// Resume only when a tween exists, matching the guarded Pause in OnMouseDown.
-		if ((bool)base.gameObject.GetComponent<iTween>())
+		if (base.gameObject.GetComponent<iTween>())
 		{
 			iTween.Resume(base.gameObject);
 		}
