@@ -34,7 +34,6 @@ public class Character_Selection : MonoBehaviour {
             MainPage.ClickSounds();
             GameObject.Find("Gud2").GetComponent<ParticleSystem>().Play();
         }
-        int x = PlayerPrefs.GetInt("CH");
         yield return new WaitForSeconds(0.5f);
         // The 0.5 s wait above lets the click sound and particle burst start before the scene is
         // replaced.

@@ -842,8 +842,6 @@ public class Drag3 : MonoBehaviour
                             GameObject.Find("Handfront").GetComponent<Frondhand_Treatment>().HAND.SetActive(false);
 
                             Destroy(this.gameObject.GetComponent<Drag3>());
-                             float arr = UnityEngine.Random.Range(-2.6f, 1.5f);
-                            float azs = UnityEngine.Random.Range(-5.1f, -2.52f);
 
                             Debug.Log("working well");
                             Debug.Log(GameManager.Instance.Count);
