@@ -18,10 +18,10 @@ public class Drag : MonoBehaviour
 	
 	private Vector3 screenPoint;
 	private Vector3 offset;
-	GameObject Objectname;
+	GameObject sceneObject;
 	void Awake()
 	{
-		Objectname = GameObject.Find("Scene_1");
+		sceneObject = GameObject.Find("Scene_1");
 		
 		
 	}
@@ -112,7 +112,7 @@ public class Drag : MonoBehaviour
 					{
 							Destroy (GetComponent<Drag> ());
 							GameObject.Find("Scene_1").GetComponent<Check_Up>().hand.SetActive(false);
-							Objectname.GetComponent<Check_Up>().Temprature();
+							sceneObject.GetComponent<Check_Up>().Temprature();
 							// After the drop, the item is placed at a fixed local position on the
 							// patient.
 							gameObject.transform.localPosition = new Vector2(-0.7f,0.1f);
@@ -131,7 +131,7 @@ public class Drag : MonoBehaviour
 				{
 							Destroy (GetComponent<Drag> ());
 							GameObject.Find("Scene_1").GetComponent<Check_Up>().hand.SetActive(false);
-							Objectname.GetComponent<Check_Up>().PulseRate();
+							sceneObject.GetComponent<Check_Up>().PulseRate();
 							gameObject.transform.localPosition = new Vector2(0.08f,-2.36f);
 							Debug.Log("2ND working well");
 				}
@@ -145,7 +145,7 @@ public class Drag : MonoBehaviour
 				{
 							Destroy (GetComponent<Drag> ());
 							GameObject.Find("Scene_1").GetComponent<Check_Up>().hand.SetActive(false);
-							Objectname.GetComponent<Check_Up>().E_shock();
+							sceneObject.GetComponent<Check_Up>().E_shock();
 							gameObject.transform.localPosition = new Vector2(-0.25f,-1.9f);
 							Debug.Log("3rd working well");
 				}
@@ -162,7 +162,7 @@ public class Drag : MonoBehaviour
 						// hand hint is hidden before the drop is reported.
 						GameObject.Find("Scene_1").GetComponent<Check_Up>().hand.SetActive(false);
 							Destroy (GetComponent<Drag> ());
-							Objectname.GetComponent<Check_Up>().Eeat_pills();
+							sceneObject.GetComponent<Check_Up>().Eeat_pills();
 							gameObject.transform.localPosition = new Vector2(2.46f,4.71f);
 							Debug.Log("4th working well");
 				}
@@ -179,7 +179,7 @@ public class Drag : MonoBehaviour
 				{
 							GameObject.Find("Scene_1").GetComponent<Check_Up>().hand.SetActive(false);
 							Destroy (GetComponent<Drag> ());
-							Objectname.GetComponent<Check_Up>().Drink_water();
+							sceneObject.GetComponent<Check_Up>().Drink_water();
 							gameObject.transform.localPosition = new Vector2(8.51f,-0.93f);
 							Debug.Log("5th working well");
 				}

@@ -12,7 +12,7 @@ public class Drag2 : MonoBehaviour
 
 	private Vector3 offset;
 
-	private GameObject Objectname;
+	private GameObject sceneObject;
 
 	public event Action ActionDownEvent;
 
@@ -22,7 +22,7 @@ public class Drag2 : MonoBehaviour
 
 	private void Awake()
 	{
-		Objectname = GameObject.Find("Scene_2");
+		sceneObject = GameObject.Find("Scene_2");
 	}
 
 	private void OnMouseDown()

@@ -20,14 +20,14 @@ public class Drag3 : MonoBehaviour
     private Vector3 screenPoint;
     private Vector3 offset;
     public Vector3 pos;
-    private GameObject Objectname;
+    private GameObject sceneObject;
 
     /// <summary>
     /// Caches the scene root by name when the component loads.
     /// </summary>
     void Awake()
     {
-        Objectname = GameObject.Find("Scene_5");
+        sceneObject = GameObject.Find("Scene_5");
     }
 
     /// <summary>

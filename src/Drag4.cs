@@ -12,10 +12,10 @@ public class Drag4 : MonoBehaviour
 	private Vector3 screenPoint;
 	private Vector3 offset;
 	public Vector3 pos;
-	private GameObject Objectname;
+	private GameObject sceneObject;
 	void Awake()
 	{		
-        Objectname = GameObject.Find("HandCleaning");
+        sceneObject = GameObject.Find("HandCleaning");
 	}
 
 	void OnMouseDown()
