@@ -7,7 +7,6 @@ public class LipsScript : MonoBehaviour
 {
 
 
-    public LipsScript() {}
     // Use this for initialization
     void Start()
     {

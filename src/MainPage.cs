@@ -21,7 +21,6 @@ public class MainPage : MonoBehaviour
 	public Sprite lipsPain;
 	public Sprite LipsNormal;
 	public static bool b_gameEnd;
-	public MainPage() {}
 	
 
 	
